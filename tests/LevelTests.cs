@@ -1,0 +1,74 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The example's level: the dwarf, its marker and four blocks in an L, the exit last.</summary>
+public class LevelTests : SceneTest
+{
+    readonly Level level;
+
+    public LevelTests() => level = new Level();
+
+    [Fact]
+    public void J13_StepByKeyOrButton()
+    {
+        level.Move("d");
+        Assert.Equal(new Vector3(1, 0.5f, 0), level.dwarf.transform.position);
+        Assert.Equal(2, PlayerPrefs.GetInt("hareket_yoni"));
+        Scene.Frame(Level.Step);
+        Assert.Equal(2, level.dwarf.satnaving.transform.position.x);
+        Level.Until(() => level.TakesInput);
+        level.dwarf.yukari_button();
+        Level.Until(() => !level.Stepping);
+        Assert.Equal(270, level.dwarf.transform.eulerAngles.y);
+        Assert.Equal(new Vector3(1, 0.5f, 1), level.dwarf.transform.position);
+        Assert.Equal(3, PlayerPrefs.GetInt("hareket_yoni"));
+        Assert.Equal(2, PlayerPrefs.GetInt("ejderhareket"));
+        Scene.Frame(Level.Step);
+        Assert.Equal(2, level.dwarf.satnaving.transform.position.z);
+    }
+
+    [Fact]
+    public void J15_FallingOffTheEdge()
+    {
+        level.Move("a");
+        Assert.Equal(-1, level.dwarf.transform.position.x);
+        Level.Until(() => level.animator.GetBool("Falling"));
+        Assert.Equal(1f, PlayerPrefs.GetFloat("dwarf_stop"));
+        Scene.Run(3.4f);
+        Assert.Null(Application.loadedLevelName);
+        Scene.Run(0.2f);
+        Assert.Equal("LevelSelect_0_20", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void J16_BlockBreaksAfterTheDwarfLeaves_FinalNever()
+    {
+        kaya_yokolma block = level.blocks[0], final = level.blocks[1];
+        final.final_bulok = true;
+        level.Move("d");
+        Scene.Run(0.8f);
+        Assert.True(block.gameObject.activeSelf);
+        Scene.Run(0.2f);
+        Assert.False(block.gameObject.activeSelf);
+        Assert.True(block.kirilma_partikul.activeInHierarchy);
+        Assert.Equal(1, PlayerPrefs.GetInt("sayacded"));
+        Assert.True(level.breakSound.isPlaying);
+        Assert.Equal(0, PlayerPrefs.GetInt("kirilmases"));
+        level.Move("d");
+        Scene.Run(3);
+        Assert.True(final.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void J17_ExitLoadsTheNextLevelOnceTheOthersAreBroken()
+    {
+        level.Move("d");
+        level.Move("d");
+        level.Move("w");
+        Assert.Null(Application.loadedLevelName);
+        Assert.True(level.blocks[2].gameObject.activeSelf);
+        Scene.Run(2);
+        Assert.Equal("2", Application.loadedLevelName);
+        Assert.Equal(2, PlayerPrefs.GetInt("son_level"));
+    }
+}
