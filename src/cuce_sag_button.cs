@@ -915,7 +915,7 @@ public class cuce_sag_button : MonoBehaviour
 					cuce.transform.eulerAngles = eulerAngles22;
 					bilinen = cuce.transform.position.z;
 				}
-				if (!(dolgunluk <= 89f) && dolgunluk_01 == dogru)
+				if (!(dolgunluk <= 179f) && dolgunluk_01 == dogru)
 				{
 					dolgunluk = 0f;
 					dolgunluk_01 = false;

@@ -78,7 +78,6 @@ public class dragon : MonoBehaviour
             }
             else
             {
-                // Only the right turn takes one off the counter; a left turn leaves it as it is.
                 PlayerPrefs.SetInt("ejderhareket", PlayerPrefs.GetInt("ejderhareket") - 1);
                 durma_kilit = false;
                 yurume_kilit = false;
@@ -104,6 +103,7 @@ public class dragon : MonoBehaviour
             }
             else
             {
+                PlayerPrefs.SetInt("ejderhareket", PlayerPrefs.GetInt("ejderhareket") - 1);
                 durma_kilit = false;
                 yurume_kilit = false;
                 var ad = aci_2 - aci;

@@ -28,6 +28,24 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
+    public void J13_DwarfFacingPlusZTurnsDownThroughTheHalfCircle()
+    {
+        level.dwarf.transform.eulerAngles = new Vector3(0, 270, 0);
+        Level.Until(() => level.TakesInput);
+        Input.held.Add("s");
+        float lowest = 360;
+        do
+        {
+            Scene.Frame(Level.Step);
+            float yaw = level.dwarf.transform.eulerAngles.y;
+            if (yaw != 90) lowest = System.Math.Min(lowest, yaw);
+        } while (level.Stepping);
+        Assert.InRange(lowest, 90.001f, 180.999f);
+        Assert.Equal(90, level.dwarf.transform.eulerAngles.y);
+        Assert.Equal(new Vector3(0, 0.5f, -1), level.dwarf.transform.position);
+    }
+
+    [Fact]
     public void J15_FallingOffTheEdge()
     {
         level.Move("a");
@@ -70,5 +88,23 @@ public class LevelTests : SceneTest
         Scene.Run(2);
         Assert.Equal("2", Application.loadedLevelName);
         Assert.Equal(2, PlayerPrefs.GetInt("son_level"));
+    }
+
+    [Fact]
+    public void J20_LeftTurningDragonTurnsOncePerKeyMove()
+    {
+        var dragon = new GameObject("ejder").AddComponent<dragon>();
+        dragon.gameObject.AddComponent<Animator>();
+        dragon.cuce = level.dwarf.gameObject;
+        dragon.sol = true;
+        dragon.aci = 90;
+        dragon.hiz = 300;
+        level.Move("d");
+        Scene.Run(2);
+        Assert.Equal(270, dragon.transform.eulerAngles.y);
+        Assert.Equal(0, PlayerPrefs.GetInt("ejderhareket"));
+        level.Move("d");
+        Scene.Run(2);
+        Assert.Equal(180, dragon.transform.eulerAngles.y);
     }
 }
