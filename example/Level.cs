@@ -40,14 +40,13 @@ public class Level
         breakSound = new GameObject("kirilma_sesi").AddComponent<AudioSource>();
         breakSound.clip = new AudioClip { length = 1 };
         breakSound.gameObject.AddComponent<seskirilma>();
-        Block(0, 0);
-        Block(1, 0);
-        Block(2, 0);
-        Block(2, 1).final_bulok = true;
+        foreach (var (x, z) in new[] { (0, 0), (1, 0), (2, 0), (2, 1) }) blocks.Add(Block(x, z));
+        blocks[3].final_bulok = true;
         blocks[3].gameObject.AddComponent<finalrock>().sonraki_bolum_no = "2";
     }
 
-    kaya_yokolma Block(int x, int z)
+    /// <summary>A block: a parent with a "kayaruhu" (kaya_yokolma) and a "Collider", both triggers.</summary>
+    public static kaya_yokolma Block(int x, int z)
     {
         var block = new GameObject("kaya");
         block.transform.position = new Vector3(x, 0, z);
@@ -58,7 +57,6 @@ public class Level
         rock.kirilma_partikul.transform.parent = block.transform;
         rock.kirilma_partikul.SetActive(false);
         Child(block, "Collider").GetComponent<Collider>().isTrigger = true;
-        blocks.Add(rock);
         return rock;
     }
 

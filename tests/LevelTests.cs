@@ -107,4 +107,98 @@ public class LevelTests : SceneTest
         Scene.Run(2);
         Assert.Equal(180, dragon.transform.eulerAngles.y);
     }
+
+    public static void Swipe(Level level, float x0, float y0, float x1, float y1)
+    {
+        Level.Until(() => level.TakesInput);
+        Input.mouseDown = true;
+        Input.mousePosition = new Vector3(x0, y0, 0);
+        Scene.Frame(Level.Step);
+        Input.mouseUp = true;
+        Input.mousePosition = new Vector3(x1, y1, 0);
+        Scene.Frame(Level.Step);
+        Level.Until(() => !level.Stepping);
+    }
+
+    [Fact]
+    public void J14_StepBySwipe()
+    {
+        PlayerPrefs.SetInt("Button_kontol", 1);
+        Swipe(level, 100, 100, 160, 110);
+        Assert.Equal(new Vector3(1, 0.5f, 0), level.dwarf.transform.position);
+        Swipe(level, 100, 100, 40, 110);
+        Assert.Equal(new Vector3(0, 0.5f, 0), level.dwarf.transform.position);
+        Assert.Equal(180, level.dwarf.transform.eulerAngles.y);
+        Swipe(level, 100, 100, 110, 40);
+        Assert.Equal(new Vector3(0, 0.5f, -1), level.dwarf.transform.position);
+        Assert.Equal(0, PlayerPrefs.GetInt("ejderhareket"));
+    }
+
+    [Fact]
+    public void SwipeReleasedAtItsPressPointStartsNothing()
+    {
+        PlayerPrefs.SetInt("Button_kontol", 1);
+        Swipe(level, 100, 100, 100, 100);
+        Assert.False(level.animator.GetBool("Walking"));
+        Assert.Equal(new Vector3(0, 0.5f, 0), level.dwarf.transform.position);
+        Swipe(level, 100, 100, 160, 110);
+        Assert.Equal(new Vector3(1, 0.5f, 0), level.dwarf.transform.position);
+    }
+
+    [Fact]
+    public void MoveRefusedDuringCooldownStepAndStop()
+    {
+        Scene.Frame(Level.Step);
+        level.dwarf.sag_button();
+        Assert.False(level.Stepping);
+        Level.Until(() => level.TakesInput);
+        Input.held.Add("d");
+        Scene.Frame(Level.Step);
+        level.dwarf.sol_button();
+        Input.held.Add("w");
+        Scene.Frame(Level.Step);
+        Assert.True(level.dwarf.sag);
+        Assert.False(level.dwarf.sol || level.dwarf.yukari);
+        Level.Until(() => !level.Stepping);
+        level.dwarf.assa_button();
+        Assert.False(level.Stepping);
+        Level.Until(() => level.TakesInput);
+        PlayerPrefs.SetFloat("dwarf_stop", 1);
+        level.dwarf.yukari_button();
+        Assert.False(level.Stepping);
+        Assert.Equal(1, PlayerPrefs.GetInt("ejderhareket"));
+        Assert.Equal(new Vector3(1, 0.5f, 0), level.dwarf.transform.position);
+    }
+
+    [Fact]
+    public void StepEndingWithDusmeBehindTheStepCountFalls()
+    {
+        Scene.Frame(Level.Step);
+        PlayerPrefs.SetInt("dusme", -1);
+        level.Move("d");
+        Assert.True(level.animator.GetBool("Falling"));
+        Assert.False(level.TakesInput);
+    }
+
+    [Fact]
+    public void FinalRockWaitsForEveryBlock_Level36LoadsMenu_ParaliSets10()
+    {
+        foreach (var (next, paid, loads, sonLevel) in new[] { ("36", false, "Menu", 36), ("5", false, "5", 20), ("5", true, "5", 10) })
+        {
+            Scene.Clear();
+            PlayerPrefs.SetInt("son_level", 20);
+            PlayerPrefs.SetInt("kup_sayisi", 3);
+            var exit = At("kayaruhu", 0, 0, 0, true).AddComponent<finalrock>();
+            (exit.sonraki_bolum_no, exit.parali_alma) = (next, paid);
+            At("Cuce", 0, 0, 0);
+            Scene.Frame(Level.Step);
+            PlayerPrefs.SetInt("sayacded", 1);
+            Scene.Run(1);
+            Assert.Null(Application.loadedLevelName);
+            PlayerPrefs.SetInt("sayacded", 2);
+            Scene.Frame(Level.Step);
+            Assert.Equal(loads, Application.loadedLevelName);
+            Assert.Equal(sonLevel, PlayerPrefs.GetInt("son_level"));
+        }
+    }
 }

@@ -20,4 +20,19 @@ public abstract class SceneTest
         o.SetActive(false);
         return o;
     }
+
+    protected static AudioSource Sound(float length = 1)
+    {
+        var audio = Add<AudioSource>("sound");
+        audio.clip = new AudioClip { length = length };
+        return audio;
+    }
+
+    protected static GameObject At(string name, float x, float y, float z, bool trigger = false)
+    {
+        var o = new GameObject(name);
+        o.transform.position = new Vector3(x, y, z);
+        o.AddComponent<Collider>().isTrigger = trigger;
+        return o;
+    }
 }
