@@ -51,12 +51,11 @@ public class Level
         var block = new GameObject("kaya");
         block.transform.position = new Vector3(x, 0, z);
         var rock = Child(block, "kayaruhu").AddComponent<kaya_yokolma>();
-        rock.GetComponent<Collider>().isTrigger = true;
         rock.saniye = 1;
         rock.kirilma_partikul = new GameObject("kirilma_partikul");
         rock.kirilma_partikul.transform.parent = block.transform;
         rock.kirilma_partikul.SetActive(false);
-        Child(block, "Collider").GetComponent<Collider>().isTrigger = true;
+        Child(block, "Collider");
         return rock;
     }
 
@@ -65,7 +64,7 @@ public class Level
         var child = new GameObject(name);
         child.transform.parent = parent.transform;
         child.transform.position = parent.transform.position;
-        child.AddComponent<Collider>();
+        child.AddComponent<Collider>().isTrigger = true;
         return child;
     }
 
