@@ -60,8 +60,8 @@ public class barcubugu : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("cucehareket_cubuk") == 1 && kilit_2 == true)
 		{
-			Randomer();
 			kilit = true;
+			Randomer();
 			kilit_2 = false;
 		}
 

@@ -77,7 +77,7 @@ public class camera_cuce_takip : MonoBehaviour {
 			if(PlayerPrefs.GetInt("hareket_yoni") == 3)
 			{
 				saniye -= 1 * Time.deltaTime;
-				gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z+1* Time.deltaTime * hizx);
+				gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z+1* Time.deltaTime * hizz);
 				
 				
 				if(saniye < 0)
@@ -91,7 +91,7 @@ public class camera_cuce_takip : MonoBehaviour {
 			if(PlayerPrefs.GetInt("hareket_yoni") == 4)
 			{
 				saniye -= 1 * Time.deltaTime;
-				gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z-1* Time.deltaTime * hizx);
+				gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z-1* Time.deltaTime * hizz);
 				
 				
 				if(saniye < 0)

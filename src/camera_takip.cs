@@ -206,11 +206,11 @@ public class camera_takip : MonoBehaviour {
 				
 				
 				
-				// Each axis is (start + (hero start + hero now) * hiz) * scale. For example, with
-				// xxx 0, xx 2, hero at 3, hiz 0.5 and scale 1, x comes out as 2.5.
-				transform.position = new Vector3((xxx+(xx+CUCE.gameObject.transform.position.x)*hiz)*denemex, transform.position.y, transform.position.z);
-				transform.position = new Vector3(transform.position.x, (yyy+(yy+CUCE.gameObject.transform.position.y)*hiz)*denemey, transform.position.z);
-				transform.position = new Vector3(transform.position.x, transform.position.y, (zzz+(zz+CUCE.gameObject.transform.position.z)*hiz)*denemez);
+				// Each axis is (start + (hero now - hero start) * hiz) * scale. For example, with
+				// xxx 0, xx 2, hero at 3, hiz 0.5 and scale 1, x comes out as 0.5.
+				transform.position = new Vector3((xxx+(CUCE.gameObject.transform.position.x-xx)*hiz)*denemex, transform.position.y, transform.position.z);
+				transform.position = new Vector3(transform.position.x, (yyy+(CUCE.gameObject.transform.position.y-yy)*hiz)*denemey, transform.position.z);
+				transform.position = new Vector3(transform.position.x, transform.position.y, (zzz+(CUCE.gameObject.transform.position.z-zz)*hiz)*denemez);
 			
 			}
 		
@@ -221,9 +221,9 @@ public class camera_takip : MonoBehaviour {
 		{
 			
 			
-			transform.position = new Vector3((xxx+(xx+CUCE.gameObject.transform.position.x)*hiz)*denemex, transform.position.y, transform.position.z);
-			transform.position = new Vector3(transform.position.x, (yyy+(yy+CUCE.gameObject.transform.position.y)*hiz)*denemey, transform.position.z);
-			transform.position = new Vector3(transform.position.x, transform.position.y, (zzz+(zz+CUCE.gameObject.transform.position.z)*hiz)*denemez);			// her kamera için tekrar tekrar yazıyoruz.
+			transform.position = new Vector3((xxx+(CUCE.gameObject.transform.position.x-xx)*hiz)*denemex, transform.position.y, transform.position.z);
+			transform.position = new Vector3(transform.position.x, (yyy+(CUCE.gameObject.transform.position.y-yy)*hiz)*denemey, transform.position.z);
+			transform.position = new Vector3(transform.position.x, transform.position.y, (zzz+(CUCE.gameObject.transform.position.z-zz)*hiz)*denemez);			// her kamera için tekrar tekrar yazıyoruz.
 			
 		}
 

@@ -239,9 +239,10 @@ public class cuce_sag_button : MonoBehaviour
 				sonmohikan = true;
 				basma = false;
 			}
-			// A release at the same x or y as the press cancels the swipe and re-arms the press.
-			// Even a clear horizontal swipe with no vertical drift is dropped this way.
-			if (movx == endx)
+			// A release at the same x or y as the press, or as far along x as along y, cancels the
+			// swipe and re-arms the press. Even a clear horizontal swipe with no vertical drift is
+			// dropped this way.
+			if (movx == endx || farx == fary)
 			{
 				sonmohikan = false;
 				basma = true;
@@ -252,8 +253,7 @@ public class cuce_sag_button : MonoBehaviour
 				basma = true;
 			}
 		}
-		// Picks one direction from the dominant axis. If farx equals fary, no branch matches,
-		// sonmohikan stays set and no step starts.
+		// Picks one direction from the dominant axis.
 		if (sonmohikan == dogru)
 		{
 			// Dragging toward smaller screen x walks left (sol). Screen y grows upward, so movy >

@@ -28,12 +28,12 @@ public class dusme : MonoBehaviour
     {
         if (kilit)
         {
-            // Once sayac is below zero, Dedennn starts again on every frame while kilit stays
-            // true.
+            // Once sayac is below zero, Dedennn starts once and the countdown ends.
             sayac = sayac - 1 * Time.deltaTime;
             if (sayac < 0)
             {
                 dwarf.StartCoroutine(dwarf.Dedennn());
+                kilit = false;
             }
         }
     }

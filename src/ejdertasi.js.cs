@@ -71,7 +71,7 @@ public class ejdertasi : MonoBehaviour
         {
             animator.SetBool("fire", true);
             barin_tamami.gameObject.SetActive(false);
-            StartCoroutine(dwarf.Dedennnn());
+            if (!par.gameObject.active) StartCoroutine(dwarf.Dedennnn());
             par.gameObject.SetActive(true);
 
             // saniye counts down only while a failure branch runs, so the reload comes after that
@@ -87,7 +87,7 @@ public class ejdertasi : MonoBehaviour
             {
                 animator.SetBool("fire", true);
                 barin_tamami.gameObject.SetActive(false);
-                StartCoroutine(dwarf.Dedennnn());
+                if (!par.gameObject.active) StartCoroutine(dwarf.Dedennnn());
                 par.gameObject.SetActive(true);
 
                 saniye = saniye - 1 * Time.deltaTime;
@@ -102,7 +102,7 @@ public class ejdertasi : MonoBehaviour
             {
                 animator.SetBool("fire", true);
                 barin_tamami.gameObject.SetActive(false);
-                StartCoroutine(dwarf.Dedennnn());
+                if (!par.gameObject.active) StartCoroutine(dwarf.Dedennnn());
                 par.gameObject.SetActive(true);
 
                 saniye = saniye - 1 * Time.deltaTime;
@@ -116,6 +116,8 @@ public class ejdertasi : MonoBehaviour
         if (PlayerPrefs.GetInt("ejder_tas_sayisi") == 0)
         {
             ejder_tasi_1 -= 1 * Time.deltaTime;
+            // Clamped at zero so the bar never turns negative.
+            if (ejder_tasi_1 < 0) ejder_tasi_1 = 0;
 
             // Scales the bar to the time left, e.g. 5 of 10 seconds with height 2 gives 1.
             var n = ejder_tasi_1 * sayyi / ejder_tasi_1_;
@@ -125,13 +127,12 @@ public class ejdertasi : MonoBehaviour
 
             if (ejder_tasi_1 <= 0)
             {
-                // Clamped at zero so the bar never turns negative.
                 ejder_tasi_1 = 0;
 
 
                 saniye = saniye - 1 * Time.deltaTime;
                 animator.SetBool("fire", true);
-                StartCoroutine(dwarf.Dedennnn());
+                if (!par.gameObject.active) StartCoroutine(dwarf.Dedennnn());
                 par.gameObject.SetActive(true);
 
                 if (saniye < 0) Application.LoadLevel("LevelSelect_0_20");
@@ -141,6 +142,7 @@ public class ejdertasi : MonoBehaviour
         if (PlayerPrefs.GetInt("ejder_tas_sayisi") == 1)
         {
             ejder_tasi_2 -= 1 * Time.deltaTime;
+            if (ejder_tasi_2 < 0) ejder_tasi_2 = 0;
 
             var y = ejder_tasi_2 * sayyi / ejder_tasi_2_;
             var z = bar.transform.localScale;
@@ -154,7 +156,7 @@ public class ejdertasi : MonoBehaviour
 
                 saniye = saniye - 1 * Time.deltaTime;
                 animator.SetBool("fire", true);
-                StartCoroutine(dwarf.Dedennnn());
+                if (!par.gameObject.active) StartCoroutine(dwarf.Dedennnn());
                 par.gameObject.SetActive(true);
 
                 if (saniye < 0) Application.LoadLevel("LevelSelect_0_20");
@@ -164,6 +166,7 @@ public class ejdertasi : MonoBehaviour
         if (PlayerPrefs.GetInt("ejder_tas_sayisi") == 2)
         {
             ejder_tasi_3 -= 1 * Time.deltaTime;
+            if (ejder_tasi_3 < 0) ejder_tasi_3 = 0;
 
             var ab = ejder_tasi_3 * sayyi / ejder_tasi_3_;
             var ac = bar.transform.localScale;
@@ -177,7 +180,7 @@ public class ejdertasi : MonoBehaviour
 
                 saniye = saniye - 1 * Time.deltaTime;
                 animator.SetBool("fire", true);
-                StartCoroutine(dwarf.Dedennnn());
+                if (!par.gameObject.active) StartCoroutine(dwarf.Dedennnn());
                 par.gameObject.SetActive(true);
 
                 if (saniye < 0) Application.LoadLevel("LevelSelect_0_20");

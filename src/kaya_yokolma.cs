@@ -143,10 +143,10 @@ public class kaya_yokolma : MonoBehaviour
 
     void Awake()
     {
-        // Every block resets the counter in Awake and adds one in Start. Unity runs all Awake
-        // calls of a loaded scene before any Start, so the count ends equal to the number of
-        // blocks.
-        PlayerPrefs.SetInt("kup_sayisi", 0);
+        // The blocks of a loaded scene reset the counter in Awake and add one in Start. Unity runs
+        // all Awake calls of a loaded scene before any Start, so the count ends equal to the
+        // number of blocks. A block that a spawner shows later only adds itself.
+        if (Time.timeSinceLevelLoad == 0) PlayerPrefs.SetInt("kup_sayisi", 0);
 
     }
 
@@ -333,13 +333,14 @@ public class kaya_yokolma : MonoBehaviour
             saniye = saniye - 1 * Time.deltaTime;
         }
 
-        // Asks once for the break sound through "kirilmases"; seskilidi blocks repeats.
-        if (saniye < 0.3f && seskilidi == true)
+        // Asks once for the break sound through "kirilmases" once the countdown runs; seskilidi
+        // blocks repeats.
+        if (kilit && saniye < 0.3f && seskilidi == true)
         {
             PlayerPrefs.SetInt("kirilmases", 1);
             seskilidi = false;
         }
-        if (saniye < 0.5f && cesit_troll_kaya_2 == true && cesit_coklu_can == true )
+        if (kilit && saniye < 0.5f && cesit_troll_kaya_2 == true && cesit_coklu_can == true )
         {
             cesit_coklu_can2.gameObject.SetActive(true);
         }

@@ -61,8 +61,8 @@ public class stones : MonoBehaviour {
 		}
 		if(kaos)
 		{
-			// ChaosPending is cleared after one pass, so the sideways step happens on a single
-			// frame. For example, 5 * 0.02 moves it 0.1 units.
+			// The stone moves sideways along its orbit at yorunge_hizi units per second while it
+			// sinks.
 			if(ChaosPending)
 			{
 				if(xde==true)
@@ -90,7 +90,6 @@ public class stones : MonoBehaviour {
 					fff.z=fdd;
 					transform.position=fff;
 				}
-				ChaosPending=false;
 			}
 			LifeTime-=Time.deltaTime;
 			if(!(LifeTime>=0))

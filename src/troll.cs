@@ -22,8 +22,8 @@ public class troll : MonoBehaviour {
 	public void Update () {
 		if(PlayerPrefs.GetInt("cucehareket")==1)
 		{
-			// This branch clears neither key, so while both hold it runs every frame and starts
-			// Dedennnn each time.
+			// This branch clears neither key, so while both hold it runs every frame; Dedennnn
+			// starts only on the first, before the smoke shows.
 			if(PlayerPrefs.GetInt("bardurumu")==0)
 			{
 				animator.SetBool("Vurma",true);
@@ -31,7 +31,7 @@ public class troll : MonoBehaviour {
 				gelen_trolsesi.gameObject.SetActive(false);
 				bagirma_sesi.gameObject.SetActive(true);
 				PlayerPrefs.SetInt("trolhareket",1);
-				StartCoroutine(dwarf.Dedennnn());
+				if(!duman_cikma.gameObject.active) StartCoroutine(dwarf.Dedennnn());
 				duman_cikma.gameObject.SetActive(true);
 			}
 			// While the troll is blocked, the dwarf's request is dropped instead of waiting.

@@ -54,6 +54,7 @@ public class LevelTests : SceneTest
         Assert.Equal(1f, PlayerPrefs.GetFloat("dwarf_stop"));
         Scene.Run(3.4f);
         Assert.Null(Application.loadedLevelName);
+        Assert.Equal(1, Scene.Coroutines);
         Scene.Run(0.2f);
         Assert.Equal("LevelSelect_0_20", Application.loadedLevelName);
     }
@@ -63,6 +64,9 @@ public class LevelTests : SceneTest
     {
         kaya_yokolma block = level.blocks[0], final = level.blocks[1];
         final.final_bulok = true;
+        level.blocks[2].saniye = 0.2f;
+        Scene.Run(0.1f);
+        Assert.False(level.breakSound.isPlaying);
         level.Move("d");
         Scene.Run(0.8f);
         Assert.True(block.gameObject.activeSelf);
@@ -135,11 +139,12 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
-    public void SwipeReleasedAtItsPressPointStartsNothing()
+    public void SwipeReleasedAtItsPressPointOrOnTheDiagonalStartsNothing()
     {
         PlayerPrefs.SetInt("Button_kontol", 1);
         Swipe(level, 100, 100, 100, 100);
         Assert.False(level.animator.GetBool("Walking"));
+        Swipe(level, 100, 100, 160, 160);
         Assert.Equal(new Vector3(0, 0.5f, 0), level.dwarf.transform.position);
         Swipe(level, 100, 100, 160, 110);
         Assert.Equal(new Vector3(1, 0.5f, 0), level.dwarf.transform.position);

@@ -48,6 +48,12 @@ public class WorldTests : SceneTest
         Visit(rock);
         Scene.Run(1);
         Assert.False(rock.gameObject.activeSelf);
+
+        var troll = Level.Block(5, 5);
+        (troll.cesit_coklu_can, troll.cesit_troll_kaya_2, troll.troll_objesi) = (true, true, Add<Animator>().gameObject);
+        (troll.obje1, troll.obje2, troll.cesit_coklu_can2, troll.saniye) = (new GameObject(), Hidden(), Hidden(), 0);
+        Scene.Frame(Step);
+        Assert.False(troll.cesit_coklu_can2.activeSelf);
     }
 
     [Fact]
@@ -78,6 +84,7 @@ public class WorldTests : SceneTest
         Scene.Run(1);
         Assert.Equal(2, block.position.y);
         Assert.Equal(2, spawned.transform.position.y);
+        Assert.Equal(2, PlayerPrefs.GetInt("kup_sayisi"));
     }
 
     [Fact]
@@ -121,7 +128,7 @@ public class WorldTests : SceneTest
         Scene.Run(0.2f);
         Assert.False(part.gameObject.activeSelf);
         Assert.InRange(stone.transform.position.y, -0.7f, -0.5f);
-        Assert.InRange(stone.transform.position.x, 0.09f, 0.11f);
+        Assert.InRange(stone.transform.position.x, 2.9f, 3.1f);
         Scene.Run(0.6f);
         Assert.True(rest.gameObject.activeSelf && stone.gameObject.activeSelf);
         Scene.Run(0.6f);
@@ -138,12 +145,12 @@ public class WorldTests : SceneTest
         var camera = Add<camera_takip>("camera");
         camera.transform.position = new Vector3(0, 5, -5);
         (camera.CUCE, camera.bosobje_kamera, camera.hiz, camera.isinlanma_hiz) = (dwarf, new GameObject(), 0.5f, 10);
-        camera.bosobje_kamera.transform.position = new Vector3(2.5f, 7, -3);
+        camera.bosobje_kamera.transform.position = new Vector3(0.5f, 7, -3);
         Scene.Frame(Step);
-        Assert.Equal(new Vector3(2, 5, -5), camera.transform.position);
+        Assert.Equal(new Vector3(0, 5, -5), camera.transform.position);
         dwarf.transform.position = new Vector3(3, 0, 0);
         Scene.Frame(Step);
-        Assert.Equal(2.5f, camera.transform.position.x);
+        Assert.Equal(0.5f, camera.transform.position.x);
         PlayerPrefs.SetInt("kamerabugu2", 1);
         Scene.Frame(Step);
         Assert.InRange(camera.transform.position.y, 5.19f, 5.21f);
@@ -205,6 +212,7 @@ public class WorldTests : SceneTest
         Assert.False(under.gameObject.activeSelf);
         Scene.Run(2);
         Assert.True(level.animator.GetBool("Falling"));
+        Assert.Equal(1, Scene.Coroutines);
         Level.Until(() => false, 3);
         Assert.Equal("troll_level", Application.loadedLevelName);
     }
@@ -290,6 +298,7 @@ public class WorldTests : SceneTest
         var e = DragonStones(level, 1);
         Scene.Run(1.1f);
         Assert.True(e.ejderhar.GetComponent<Animator>().GetBool("fire") && e.par.activeSelf);
+        Assert.Equal(1, Scene.Coroutines);
         Scene.Run(2.9f);
         Assert.True(level.animator.GetBool("Falling"));
         Assert.Null(Application.loadedLevelName);
@@ -311,6 +320,8 @@ public class WorldTests : SceneTest
             Scene.Frame(Step);
             Assert.Equal(wrong, e.ejderhar.GetComponent<Animator>().GetBool("fire"));
             Assert.Equal(wrong, e.par.activeSelf);
+            Scene.Frame(Step);
+            Assert.Equal(wrong ? 1 : 0, Scene.Coroutines);
         }
     }
 

@@ -26,7 +26,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float deltaTime;
+        public static float deltaTime, timeSinceLevelLoad;
     }
 
     public static class Random
